@@ -1,0 +1,10 @@
+using System.Reflection;
+using Enterprise.Common.Aop.Implementation;
+
+namespace Enterprise.Common.Aop
+{
+  public interface IMethodInterceptor
+  {
+    object Invoke(MethodInfo methodInfo, object[] parameters, IMethodInvocation invocation);
+  }
+}

@@ -1,0 +1,7 @@
+namespace Enterprise.Common.Aop.Implementation
+{
+  public interface IMethodInvocation
+  {
+    object Invoke(object target, object[] parameters);
+  }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Enterprise.Common.Threading
+{
+  public interface ISynchronizationContext
+  {
+    void Send(Action action);
+  }
+}
